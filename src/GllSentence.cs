@@ -106,36 +106,43 @@ namespace GPSTEST
 			}
 		}
 
-		/// <summary>
-		/// Always null whatever the fields hold, so callers must handle a null display value.
-		/// </summary>
 		public string LongitudeValue
 		{
 			get
 			{
-				return null;
+				if (this.Longitude.Contains("NaN"))
+				{
+					return null;
+				}
+				if (this.Longitude.Contains("*"))
+				{
+					return GllSentence.Left(this.Longitude, this.Longitude.Length - 1) + "度，" + (this.LongitudeType.Contains("E") ? "东经" : "西经");
+				}
+				return this.Longitude + "度，" + (this.LongitudeType.Contains("E") ? "东经" : "西经");
 			}
 		}
 
-		/// <summary>
-		/// Always returns null for this message type.
-		/// </summary>
 		public string LatitudeInfo
 		{
 			get
 			{
-				return null;
+				if (!this.Latitude.Contains("*") || this.Latitude.Contains("NaN"))
+				{
+					return "纬度：" + GllSentence.Left(this.Latitude, 2) + "度" + GllSentence.Mid(this.Latitude, 3, 10) + "分" + (this.LatitudeType.Contains("N") ? "N" : "S");
+				}
+				return "纬度：" + GllSentence.Left(this.Latitude, 2) + "度" + GllSentence.Mid(this.Latitude.Trim(), 3, 10) + "分" + (this.LatitudeType.Contains("N") ? "N" : "S");
 			}
 		}
 
-		/// <summary>
-		/// Always returns null for this message type.
-		/// </summary>
 		public string LongitudeInfo
 		{
 			get
 			{
-				return null;
+				if (!this.Longitude.Contains("*") || this.Longitude.Contains("NaN"))
+				{
+					return "经度：" + GllSentence.Left(this.Longitude, 3) + "度" + GllSentence.Mid(this.Longitude, 4, 10) + "分" + (this.LongitudeType.Contains("E") ? "E" : "W");
+				}
+				return "经度：" + GllSentence.Left(this.Longitude, 3) + "度" + GllSentence.Mid(this.Longitude.Trim(), 4, 10) + "分" + (this.LongitudeType.Contains("E") ? "E" : "W");
 			}
 		}
 
