@@ -88,15 +88,15 @@ namespace GPSTEST
 			}
 		}
 
-		public string HDDP
+		public string HDOP
 		{
 			get
 			{
-				return this.hddp;
+				return this.hdop;
 			}
 			set
 			{
-				this.hddp = value;
+				this.hdop = value;
 			}
 		}
 
@@ -288,7 +288,7 @@ namespace GPSTEST
 
 		private string satelliteNum;
 
-		private string hddp;
+		private string hdop;
 
 		private string altitude;
 

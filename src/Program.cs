@@ -53,13 +53,13 @@ namespace GPSTEST
 					gga.LongitudeType = fields[5];
 					gga.GPSState = fields[6];
 					gga.SatelliteNum = fields[7];
-					gga.HDDP = fields[8];
+					gga.HDOP = fields[8];
 					gga.Altitude = fields[9];
 					gga.EarthHeight = fields[11];
 					gga.DifferenceTime = fields[13];
 					gga.BaseStation = fields[14];
 					return "GGA TimeUTC=" + gga.TimeUTC + " GPSStateValue=" + gga.GPSStateValue + " SatelliteNum=" + gga.SatelliteNum
-						+ " HDDP=" + gga.HDDP + " Altitude=" + gga.Altitude + " EarthHeight=" + gga.EarthHeight
+						+ " HDOP=" + gga.HDOP + " Altitude=" + gga.Altitude + " EarthHeight=" + gga.EarthHeight
 						+ " DifferenceTime=" + gga.DifferenceTime + " BaseStation=" + gga.BaseStation
 						+ " LatitudeValue=" + gga.LatitudeValue + " LongitudeValue=" + gga.LongitudeValue
 						+ " LatitudeInfo=" + gga.LatitudeInfo + " LongitudeInfo=" + gga.LongitudeInfo

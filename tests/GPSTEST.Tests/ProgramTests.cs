@@ -9,7 +9,7 @@ namespace GPSTEST.Tests
 		[Fact]
 		public void GgaShowsFixAndPosition()
 		{
-			Assert.Equal("GGA TimeUTC=092750.000 GPSStateValue=已定位 SatelliteNum=8 HDDP=1.03 Altitude=61.7 EarthHeight=55.2"
+			Assert.Equal("GGA TimeUTC=092750.000 GPSStateValue=已定位 SatelliteNum=8 HDOP=1.03 Altitude=61.7 EarthHeight=55.2"
 				+ " DifferenceTime= BaseStation= LatitudeValue=5321.6802度，北纬 LongitudeValue=00630.3372度，西经"
 				+ " LatitudeInfo=纬度：53度21.6802分N LongitudeInfo=经度：006度30.3372分W LatitudeStr=53°21.6802 LongitudeStr=006°30.3372",
 				Program.Describe("$GNGGA,092750.000,5321.6802,N,00630.3372,W,1,8,1.03,61.7,M,55.2,M,,*76\r\n"));
